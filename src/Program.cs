@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace SwitchTCPIP
@@ -69,7 +70,34 @@ namespace SwitchTCPIP
                 //如果实例已经存在则忽略当前进程 
                 if (process.Id != current.Id && process.ProcessName == current.ProcessName) return process;
             }
+            // Mono 下其他实例的进程名是运行时的名字（如 mono-sgen），只能从 /proc 中的命令行认出本程序
+            processes = Process.GetProcesses();
+            for (int i = 0; i < processes.Length; i++)
+            {
+                if (processes[i].Id != current.Id && IsRunningProgram(processes[i].Id, current.ProcessName + ".exe")) return processes[i];
+            }
             return null;
+        }
+
+        /// <summary>
+        /// 判断进程的命令行参数中是否有本程序的文件（Windows 上没有 /proc，总是 false）
+        /// </summary>
+        private static bool IsRunningProgram(int processId, string programFile)
+        {
+            string[] args;
+            try
+            {
+                args = File.ReadAllText("/proc/" + processId + "/cmdline").Split('\0');
+            }
+            catch
+            {
+                return false;
+            }
+            for (int i = 1; i < args.Length; i++)
+            {
+                if (Path.GetFileName(args[i]) == programFile) return true;
+            }
+            return false;
         }
 
         /// <summary>
