@@ -73,7 +73,6 @@ namespace SwitchTCPIP
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 262);
             this.Name = "FrmMain";
-            this.ShowInTaskbar = false;
             this.Text = "TCP/IP 方案切换";
             this.cmsTray.ResumeLayout(false);
             this.ResumeLayout(false);
