@@ -16,9 +16,7 @@ namespace SwitchTCPIP.Tests
             SolutionConfiger.WHOLE_CONFIG.Add(Auto("家里"));
             Assert.True(new SolutionConfiger().Serialize());
 
-            SolutionConfiger.WHOLE_CONFIG = new List<SolutionInfo>();
-            Assert.True(new SolutionConfiger().Deserialize());
-            SolutionInfo loaded = SolutionConfiger.WHOLE_CONFIG[0];
+            SolutionInfo loaded = Reload()[0];
             Assert.Equal(new string[] { office.SolutionName, office.SettingID, office.IPVersion, office.IPAddress, office.SubnetMask, office.IPGateway, office.DNS1st, office.DNS2nd },
                          new string[] { loaded.SolutionName, loaded.SettingID, loaded.IPVersion, loaded.IPAddress, loaded.SubnetMask, loaded.IPGateway, loaded.DNS1st, loaded.DNS2nd });
             Assert.False(loaded.AutoIP);

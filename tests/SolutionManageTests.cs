@@ -38,13 +38,6 @@ namespace SwitchTCPIP.Tests
             return msg.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        private static List<SolutionInfo> Reload()
-        {
-            SolutionConfiger.WHOLE_CONFIG = new List<SolutionInfo>();
-            Assert.True(new SolutionConfiger().Deserialize());
-            return SolutionConfiger.WHOLE_CONFIG;
-        }
-
         [Fact]
         public void AddTakesLowestFreeNumberSelectedAloneAndSaved()
         {

@@ -63,6 +63,16 @@ namespace SwitchTCPIP.Tests
         }
 
         /// <summary>
+        /// 像下次启动时那样从 SwitchTCPIP.xml 重新读入方案列表
+        /// </summary>
+        protected static List<SolutionInfo> Reload()
+        {
+            SolutionConfiger.WHOLE_CONFIG = new List<SolutionInfo>();
+            Assert.True(new SolutionConfiger().Deserialize());
+            return SolutionConfiger.WHOLE_CONFIG;
+        }
+
+        /// <summary>
         /// 窗体的私有控件或字段
         /// </summary>
         protected static T Get<T>(object owner, string name)
