@@ -18,10 +18,9 @@ namespace SwitchTCPIP
 
 
         /// <summary>
-        /// A relative name, so it resolves against the current working directory when read or
-        /// written.
+        /// Kept in the program's own folder, whatever the working directory it was started from.
         /// </summary>
-        private const string FilePath = "SwitchTCPIP.xml";
+        private static readonly string FilePath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SwitchTCPIP.xml");
         private XmlSerializer xmlser = new XmlSerializer(typeof(SolutionInfoCollection));
 
         /// <summary>

@@ -15,6 +15,9 @@ namespace SwitchTCPIP.Tests
             SolutionConfiger.WHOLE_CONFIG.Add(office);
             SolutionConfiger.WHOLE_CONFIG.Add(Auto("家里"));
             Assert.True(new SolutionConfiger().Serialize());
+            // 写在程序目录中，而不是启动时的工作目录
+            Assert.True(File.Exists(SettingsFile));
+            Assert.False(File.Exists("SwitchTCPIP.xml"));
 
             SolutionInfo loaded = Reload()[0];
             Assert.Equal(new string[] { office.SolutionName, office.SettingID, office.IPVersion, office.IPAddress, office.SubnetMask, office.IPGateway, office.DNS1st, office.DNS2nd },
@@ -32,7 +35,7 @@ namespace SwitchTCPIP.Tests
             Assert.True(new SolutionConfiger().Deserialize());
             Assert.Same(before, SolutionConfiger.WHOLE_CONFIG);
 
-            File.WriteAllText("SwitchTCPIP.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><SwitchTCPIP配置 />");
+            File.WriteAllText(SettingsFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?><SwitchTCPIP配置 />");
             Assert.False(new SolutionConfiger().Deserialize());
             Assert.Same(before, SolutionConfiger.WHOLE_CONFIG);
         }

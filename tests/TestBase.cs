@@ -11,17 +11,19 @@ using Xunit;
 namespace SwitchTCPIP.Tests
 {
     /// <summary>
-    /// 每个测试在新的临时工作目录中运行（SwitchTCPIP.xml 是相对路径），方案列表从空开始
+    /// 每个测试在程序目录以外的新临时工作目录中运行，方案列表和程序目录中的 SwitchTCPIP.xml 从空开始
     /// </summary>
     public abstract class TestBase : IDisposable
     {
         private readonly string oldDirectory = Environment.CurrentDirectory;
         protected readonly string WorkDirectory = Path.Combine(Path.GetTempPath(), "SwitchTCPIP-" + Guid.NewGuid().ToString("N"));
+        protected static readonly string SettingsFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SwitchTCPIP.xml");
 
         protected TestBase()
         {
             Directory.CreateDirectory(this.WorkDirectory);
             Environment.CurrentDirectory = this.WorkDirectory;
+            File.Delete(SettingsFile);
             SolutionConfiger.WHOLE_CONFIG = new List<SolutionInfo>();
             SolutionConfiger.CurrentSolution = null;
             mNetworkAdapter.GetDealNetworkAdapter();
@@ -31,6 +33,7 @@ namespace SwitchTCPIP.Tests
         {
             Environment.CurrentDirectory = this.oldDirectory;
             Directory.Delete(this.WorkDirectory, true);
+            File.Delete(SettingsFile);
         }
 
         protected static string FirstCardID
