@@ -74,6 +74,8 @@ namespace SwitchTCPIP
             {
                 frmSolutionManage.ShowDialog();
             }
+            // 对话框打开时选了退出：Mono 下 Application.Exit 只结束了对话框的消息循环
+            if (!this.niTray.Visible) Application.Exit();
         }
 
         /// <summary>

@@ -93,14 +93,28 @@ namespace SwitchTCPIP.Tests
             Assert.Equal(1, setups);
         }
 
-        [Fact]
-        public void ExitRemovesIconAndEndsMessageLoop()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ExitRemovesIconAndEndsMessageLoop(bool whileSolutionManageOpen)
         {
             FrmMain main = new FrmMain();
             NotifyIcon niTray = Get<NotifyIcon>(main, "niTray");
             bool ended = true;
             Timer exit = new Timer();
-            exit.Tick += delegate { exit.Dispose(); Click(main, "退出"); };
+            exit.Tick += delegate
+            {
+                exit.Dispose();
+                if (whileSolutionManageOpen)
+                {
+                    OnModal(delegate { Click(main, "退出"); });
+                    Click(main, "方案管理");
+                }
+                else
+                {
+                    Click(main, "退出");
+                }
+            };
             exit.Start();
             Timer stop = new Timer();
             stop.Interval = 10000;
