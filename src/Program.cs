@@ -70,11 +70,12 @@ namespace SwitchTCPIP
                 //如果实例已经存在则忽略当前进程 
                 if (process.Id != current.Id && process.ProcessName == current.ProcessName) return process;
             }
-            // Mono 下其他实例的进程名是运行时的名字（如 mono-sgen），只能从 /proc 中的命令行认出本程序
+            // Mono 下其他实例的进程名是运行时的名字（如 mono-sgen），只能从 /proc 中的命令行认出本程序；
+            // sudo、timeout 等启动器的命令行里也有本程序，但它们不是 mono
             processes = Process.GetProcesses();
             for (int i = 0; i < processes.Length; i++)
             {
-                if (processes[i].Id != current.Id && IsRunningProgram(processes[i].Id, current.ProcessName + ".exe")) return processes[i];
+                if (processes[i].Id != current.Id && processes[i].ProcessName.StartsWith("mono") && IsRunningProgram(processes[i].Id, current.ProcessName + ".exe")) return processes[i];
             }
             return null;
         }

@@ -6,18 +6,28 @@ using Xunit;
 namespace SwitchTCPIP.Tests
 {
     /// <summary>
-    /// 像用户一样用 mono 启动程序（需要 X 显示和 xdotool）
+    /// 像用户一样用 mono 启动程序（需要 X 显示和 xdotool）；经 timeout 启动，
+    /// 它像 sudo 一样作为父进程等着，命令行里也有程序的路径，但不是已运行的实例
     /// </summary>
     public class ProgramTests : TestBase
     {
         private Process StartProgram()
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SwitchTCPIP.exe") + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("timeout", "60 mono \"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SwitchTCPIP.exe") + "\"");
             psi.UseShellExecute = false;
             psi.WorkingDirectory = this.WorkDirectory;
             Process program = Process.Start(psi);
             Thread.Sleep(3000);
             return program;
+        }
+
+        /// <summary>
+        /// timeout 把 TERM 转给程序
+        /// </summary>
+        private static void Stop(Process program)
+        {
+            Process.Start("kill", program.Id.ToString()).WaitForExit();
+            program.WaitForExit();
         }
 
         private static string Xdotool(string arguments)
@@ -42,10 +52,11 @@ namespace SwitchTCPIP.Tests
             {
                 Assert.False(program.HasExited);
                 Assert.Equal(string.Empty, Xdotool("search --onlyvisible --name 方案管理"));
+                Assert.DoesNotContain("程序已运行", Xdotool("search --name . getwindowname %@"));
             }
             finally
             {
-                program.Kill();
+                Stop(program);
             }
         }
 
@@ -63,8 +74,8 @@ namespace SwitchTCPIP.Tests
             }
             finally
             {
-                if (!second.HasExited) second.Kill();
-                first.Kill();
+                if (!second.HasExited) Stop(second);
+                Stop(first);
             }
         }
     }
