@@ -63,7 +63,7 @@ namespace SwitchTCPIP
             if (!File.Exists(FilePath))
                 return true;
 
-            FileStream fs = new FileStream(FilePath, FileMode.Open);
+            FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
             SolutionInfoCollection whole_config = null;
             try
             {

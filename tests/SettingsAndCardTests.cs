@@ -26,6 +26,12 @@ namespace SwitchTCPIP.Tests
             Assert.False(loaded.AtuoDNS);
             Assert.Equal("家里", SolutionConfiger.WHOLE_CONFIG[1].SolutionName);
             Assert.True(SolutionConfiger.WHOLE_CONFIG[1].AutoIP);
+
+            // 只能读不能写的文件（别的程序正以只读方式打开着）照样读入
+            using (new FileStream(SettingsFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal(2, Reload().Count);
+            }
         }
 
         [Fact]
