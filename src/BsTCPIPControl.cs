@@ -36,7 +36,7 @@ namespace SwitchTCPIP
         /// </summary>
         public void SetDns()
         {
-            if (Solution.AtuoDNS)
+            if (Solution.AutoDNS)
             {
                 // Calling SetDNSServerSearchOrder without a server list clears the static servers,
                 // so DNS comes from DHCP again.

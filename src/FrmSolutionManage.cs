@@ -256,7 +256,7 @@ namespace SwitchTCPIP
             nowShowSolution.SubnetMask = this.txtIPMask.Text.Trim();
             nowShowSolution.IPGateway = this.txtIPGateway.Text.Trim();
 
-            nowShowSolution.AtuoDNS = this.rbDNSUseAuto.Checked;
+            nowShowSolution.AutoDNS = this.rbDNSUseAuto.Checked;
             nowShowSolution.DNS1st = this.txtDNS1.Text.Trim();
             nowShowSolution.DNS2nd = this.txtDNS2.Text.Trim();
 
@@ -464,7 +464,7 @@ namespace SwitchTCPIP
                 this.txtIPGateway.Text = nowShowSolution.IPGateway;
             }
 
-            if (nowShowSolution.AtuoDNS)
+            if (nowShowSolution.AutoDNS)
             {
                 this.rbDNSUseAuto.Checked = true;
 

@@ -23,7 +23,7 @@ namespace SwitchTCPIP
         private string _IPAddress = string.Empty;
         private string _SubnetMask = string.Empty;
         private string _IPGateway = string.Empty;
-        private bool _AtuoDNS = true;
+        private bool _AutoDNS = true;
         private string _DNS1st = string.Empty;
         private string _DNS2nd = string.Empty;
 
@@ -82,10 +82,10 @@ namespace SwitchTCPIP
         }
 
         [XmlElement("自动DNS")]
-        public bool AtuoDNS
+        public bool AutoDNS
         {
-            get { return _AtuoDNS; }
-            set { _AtuoDNS = value; }
+            get { return _AutoDNS; }
+            set { _AutoDNS = value; }
         }
 
         [XmlElement("首选DNS", typeof(string))]

@@ -23,7 +23,7 @@ namespace SwitchTCPIP.Tests
             Assert.Equal(new string[] { office.SolutionName, office.SettingID, office.IPVersion, office.IPAddress, office.SubnetMask, office.IPGateway, office.DNS1st, office.DNS2nd },
                          new string[] { loaded.SolutionName, loaded.SettingID, loaded.IPVersion, loaded.IPAddress, loaded.SubnetMask, loaded.IPGateway, loaded.DNS1st, loaded.DNS2nd });
             Assert.False(loaded.AutoIP);
-            Assert.False(loaded.AtuoDNS);
+            Assert.False(loaded.AutoDNS);
             Assert.Equal("家里", SolutionConfiger.WHOLE_CONFIG[1].SolutionName);
             Assert.True(SolutionConfiger.WHOLE_CONFIG[1].AutoIP);
 

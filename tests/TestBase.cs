@@ -51,7 +51,7 @@ namespace SwitchTCPIP.Tests
             si.IPAddress = "192.168.5.20";
             si.SubnetMask = "255.255.255.0";
             si.IPGateway = "192.168.5.1";
-            si.AtuoDNS = false;
+            si.AutoDNS = false;
             si.DNS1st = "192.168.5.2";
             si.DNS2nd = "192.168.5.3";
             return si;
