@@ -358,7 +358,7 @@ namespace SwitchTCPIP
             }
         }
 
-        private void rbNDSUseAuto_CheckedChanged(object sender, EventArgs e)
+        private void rbDNSUseAuto_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rbDNSUseAuto.Checked)
             {

@@ -249,7 +249,7 @@ namespace SwitchTCPIP
             this.rbDNSUseAuto.TabIndex = 0;
             this.rbDNSUseAuto.Text = "自动获取 DNS 服务器地址";
             this.rbDNSUseAuto.UseVisualStyleBackColor = true;
-            this.rbDNSUseAuto.CheckedChanged += new System.EventHandler(this.rbNDSUseAuto_CheckedChanged);
+            this.rbDNSUseAuto.CheckedChanged += new System.EventHandler(this.rbDNSUseAuto_CheckedChanged);
             // 
             // groupBox2
             // 
