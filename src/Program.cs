@@ -22,7 +22,7 @@ namespace SwitchTCPIP
         private static extern int ShowWindow(int hwnd, int nCmdShow);
         [DllImport("User32.dll")]
         private static extern Boolean SetForegroundWindow(IntPtr hWnd);
-        private const int SW_SHOWNOMAL = 1;
+        private const int SW_SHOWNORMAL = 1;
         #endregion
         /// <summary>
         /// 应用程序的主入口点。
@@ -33,7 +33,7 @@ namespace SwitchTCPIP
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // A second copy leaves here, before it touches the adapter list or the settings file.
-            Process runningInstance = RuningInstance();
+            Process runningInstance = RunningInstance();
             if (runningInstance != null)
             {
                 MessageBox.Show("当前已经运行一个程序实例。\n\n请在任务栏图标处进行操作。", "程序已运行", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -58,7 +58,7 @@ namespace SwitchTCPIP
         /// 判断是否有其它进程正在运行
         /// </summary>
         /// <returns></returns>
-        private static Process RuningInstance()
+        private static Process RunningInstance()
         {
             Process current = Process.GetCurrentProcess();
             // The list includes this process too, hence the Id check below; any other process with
@@ -107,8 +107,8 @@ namespace SwitchTCPIP
         /// <param name="instance"></param>
         private static void ShowRunningInstance(Process instance)
         {
-            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNOMAL);
-            ShowWindow(instance.MainWindowHandle.ToInt32(), SW_SHOWNOMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
+            ShowWindow(instance.MainWindowHandle.ToInt32(), SW_SHOWNORMAL);
             SetForegroundWindow(instance.MainWindowHandle);
         }
 
