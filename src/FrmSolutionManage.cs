@@ -435,8 +435,7 @@ namespace SwitchTCPIP
             txtSolutionName.Text = nowShowSolution.SolutionName;
 
             // Any version other than "ipv6" (in any letter case) is shown as IPv4.
-            string sTmp = nowShowSolution.IPVersion.ToLower();
-            switch (sTmp)
+            switch (nowShowSolution.IPVersion.ToLower())
             {
                 case "ipv6":
                     this.rbIPv6.Checked = true;

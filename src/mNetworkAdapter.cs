@@ -148,8 +148,7 @@ namespace SwitchTCPIP
         /// <returns></returns>
         private static NetworkInterface[] GetAllNetworkInterface()
         {
-            NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
-            return adapters;
+            return NetworkInterface.GetAllNetworkInterfaces();
         }
         public static NetworkInterface[] GetAllNetworkInterface_Ethernet()
         {
