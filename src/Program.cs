@@ -70,25 +70,27 @@ namespace SwitchTCPIP
                 //如果实例已经存在则忽略当前进程 
                 if (process.Id != current.Id && process.ProcessName == current.ProcessName) return process;
             }
-            // Mono 下其他实例的进程名是运行时的名字（如 mono-sgen），只能从 /proc 中的命令行认出本程序；
-            // sudo、timeout 等启动器的命令行里也有本程序，但它们不是 mono
+            // Mono 下其他实例的进程名是运行时的名字（如 mono-sgen），只能从 /proc 中的命令行认出本程序
             processes = Process.GetProcesses();
             for (int i = 0; i < processes.Length; i++)
             {
-                if (processes[i].Id != current.Id && processes[i].ProcessName.StartsWith("mono") && IsRunningProgram(processes[i].Id, current.ProcessName + ".exe")) return processes[i];
+                if (processes[i].Id != current.Id && IsRunningProgram(processes[i], current.ProcessName + ".exe")) return processes[i];
             }
             return null;
         }
 
         /// <summary>
-        /// 判断进程的命令行参数中是否有本程序的文件（Windows 上没有 /proc，总是 false）
+        /// 判断进程是否是命令行参数中有本程序文件的 mono（Windows 上没有 /proc，总是 false）；
+        /// sudo、timeout 等启动器的命令行里也有本程序，但它们不是 mono
         /// </summary>
-        private static bool IsRunningProgram(int processId, string programFile)
+        private static bool IsRunningProgram(Process process, string programFile)
         {
             string[] args;
             try
             {
-                args = File.ReadAllText("/proc/" + processId + "/cmdline").Split('\0');
+                // 取得进程列表之后才退出的进程，读进程名时抛出异常
+                if (!process.ProcessName.StartsWith("mono")) return false;
+                args = File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0');
             }
             catch
             {
